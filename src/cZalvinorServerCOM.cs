@@ -12,10 +12,110 @@ public class cZalvinorServerCOM
 	public const int SIP_DEFAULT_PORT = 5060;
 
 	/// <summary>
-	/// Every public method dereferences this field. It is not assigned anywhere in this class, so
-	/// calls made before it is set throw NullReferenceException.
+	/// Every public method dereferences this field. The constructor creates the engine object and
+	/// joins each of its events to the matching On* hook.
 	/// </summary>
 	private BelbeRex.ZalvinorServerSIP m_objZalvinorServerSIP;
+
+	public cZalvinorServerCOM()
+	{
+		m_objZalvinorServerSIP = new BelbeRex.ZalvinorServerSIP();
+		m_objZalvinorServerSIP.OnUnRegisterUser += OnUnRegisterUser;
+		m_objZalvinorServerSIP.OnRegisterUser += OnRegisterUser;
+		m_objZalvinorServerSIP.OnRegisterUserFailed += OnRegisterUserFailed;
+		m_objZalvinorServerSIP.OnRegisterUserPushSIP += OnRegisterUserPushSIP;
+		m_objZalvinorServerSIP.OnRegisterUserSuccess += OnRegisterUserSuccess;
+		m_objZalvinorServerSIP.OnLineRegisterTrying += OnLineRegisterTrying;
+		m_objZalvinorServerSIP.OnLineRegisterFailed += OnLineRegisterFailed;
+		m_objZalvinorServerSIP.OnLineRegisterSuccess += OnLineRegisterSuccess;
+		m_objZalvinorServerSIP.OnLineUnRegisterTrying += OnLineUnRegisterTrying;
+		m_objZalvinorServerSIP.OnLineUnRegisterFailed += OnLineUnRegisterFailed;
+		m_objZalvinorServerSIP.OnLineUnRegisterSuccess += OnLineUnRegisterSuccess;
+		m_objZalvinorServerSIP.OnChatMessageText += OnChatMessageText;
+		m_objZalvinorServerSIP.OnChatMessageTyping += OnChatMessageTyping;
+		m_objZalvinorServerSIP.OnChatStatusSubscribe += OnChatStatusSubscribe;
+		m_objZalvinorServerSIP.OnChatStatusSendSubscribeSuccess += OnChatStatusSendSubscribeSuccess;
+		m_objZalvinorServerSIP.OnChatStatusSendSubscribeFailed += OnChatStatusSendSubscribeFailed;
+		m_objZalvinorServerSIP.OnChatMessageSuccess += OnChatMessageSuccess;
+		m_objZalvinorServerSIP.OnChatMessageFailed += OnChatMessageFailed;
+		m_objZalvinorServerSIP.OnChatMessageTimeout += OnChatMessageTimeout;
+		m_objZalvinorServerSIP.OnIncomingCall += OnIncomingCall;
+		m_objZalvinorServerSIP.OnCallSessionConnecting += OnCallSessionConnecting;
+		m_objZalvinorServerSIP.OnCallSessionFailed += OnCallSessionFailed;
+		m_objZalvinorServerSIP.OnCallSessionConnected += OnCallSessionConnected;
+		m_objZalvinorServerSIP.OnCallSessionClosed += OnCallSessionClosed;
+		m_objZalvinorServerSIP.OnCallSessionLost += OnCallSessionLost;
+		m_objZalvinorServerSIP.OnCallSessionHangup += OnCallSessionHangup;
+		m_objZalvinorServerSIP.OnCallSessionTimeout += OnCallSessionTimeout;
+		m_objZalvinorServerSIP.OnCallSessionCancelled += OnCallSessionCancelled;
+		m_objZalvinorServerSIP.OnCallSessionOnHold += OnCallSessionOnHold;
+		m_objZalvinorServerSIP.OnCallSessionOffHold += OnCallSessionOffHold;
+		m_objZalvinorServerSIP.OnCallSessionTransferBlind += OnCallSessionTransferBlind;
+		m_objZalvinorServerSIP.OnCallSessionTransferConsult += OnCallSessionTransferConsult;
+		m_objZalvinorServerSIP.OnCallSessionTransfering += OnCallSessionTransfering;
+		m_objZalvinorServerSIP.OnCallSessionTransferFailed += OnCallSessionTransferFailed;
+		m_objZalvinorServerSIP.OnCallSessionTransferTimeout += OnCallSessionTransferTimeout;
+		m_objZalvinorServerSIP.OnCallSessionTransfered += OnCallSessionTransfered;
+		m_objZalvinorServerSIP.OnDetectedDigitDTMF += OnDetectedDigitDTMF;
+		m_objZalvinorServerSIP.OnOutgoingDiagnosticLog += OnOutgoingDiagnosticLog;
+		m_objZalvinorServerSIP.OnIncomingDiagnosticLog += OnIncomingDiagnosticLog;
+		m_objZalvinorServerSIP.OnZalvinorTeleTick += OnZalvinorTeleTick;
+		m_objZalvinorServerSIP.OnSendTimeoutVM += OnSendTimeoutVM;
+		m_objZalvinorServerSIP.OnSendSuccessVM += OnSendSuccessVM;
+		m_objZalvinorServerSIP.OnCallSessionDialToneStarted += OnCallSessionDialToneStarted;
+		m_objZalvinorServerSIP.OnCallSessionDialToneEnded += OnCallSessionDialToneEnded;
+		m_objZalvinorServerSIP.OnCallSessionPlayWaveDone += OnCallSessionPlayWaveDone;
+		m_objZalvinorServerSIP.OnConferenceRoomPlayWaveDone += OnConferenceRoomPlayWaveDone;
+		m_objZalvinorServerSIP.OnCallSessionCreated += OnCallSessionCreated;
+		m_objZalvinorServerSIP.OnCallSessionDetectedAMD += OnCallSessionDetectedAMD;
+		m_objZalvinorServerSIP.OnCallSessionRecordedWaveREC += OnCallSessionRecordedWaveREC;
+		m_objZalvinorServerSIP.OnConferenceRoomRecordedWaveREC += OnConferenceRoomRecordedWaveREC;
+		m_objZalvinorServerSIP.OnBusyLampSubscribe += OnBusyLampSubscribe;
+		m_objZalvinorServerSIP.OnBusyLampSendStatus += OnBusyLampSendStatus;
+		m_objZalvinorServerSIP.OnBusyLampUnSubscribe += OnBusyLampUnSubscribe;
+		m_objZalvinorServerSIP.OnBusyLampSubscribeSuccess += OnBusyLampSubscribeSuccess;
+		m_objZalvinorServerSIP.OnBusyLampSubscribeFailed += OnBusyLampSubscribeFailed;
+		m_objZalvinorServerSIP.OnAddCallSessionToQueueSuccess += OnAddCallSessionToQueueSuccess;
+		m_objZalvinorServerSIP.OnAddCallSessionToQueueFailed += OnAddCallSessionToQueueFailed;
+		m_objZalvinorServerSIP.OnQueuePlayWaveStarted += OnQueuePlayWaveStarted;
+		m_objZalvinorServerSIP.OnQueuePlayWaveEnded += OnQueuePlayWaveEnded;
+		m_objZalvinorServerSIP.OnAddCallSessionToRingGroupSuccess += OnAddCallSessionToRingGroupSuccess;
+		m_objZalvinorServerSIP.OnAddCallSessionToRingGroupFailed += OnAddCallSessionToRingGroupFailed;
+		m_objZalvinorServerSIP.OnSendReqTransferCallTimeout += OnSendReqTransferCallTimeout;
+		m_objZalvinorServerSIP.OnSendReqTransferCallAccepted += OnSendReqTransferCallAccepted;
+		m_objZalvinorServerSIP.OnSendReqTransferCallFailed += OnSendReqTransferCallFailed;
+		m_objZalvinorServerSIP.OnQualityReportPUBLISH += OnQualityReportPUBLISH;
+		m_objZalvinorServerSIP.OnServerConnectingREC += OnServerConnectingREC;
+		m_objZalvinorServerSIP.OnServerConnectedREC += OnServerConnectedREC;
+		m_objZalvinorServerSIP.OnServerFailedREC += OnServerFailedREC;
+		m_objZalvinorServerSIP.OnServerTimeoutREC += OnServerTimeoutREC;
+		m_objZalvinorServerSIP.OnServerHungupREC += OnServerHungupREC;
+		m_objZalvinorServerSIP.OnQueueAgentConnectStarted += OnQueueAgentConnectStarted;
+		m_objZalvinorServerSIP.OnQueueAgentConnectTrying += OnQueueAgentConnectTrying;
+		m_objZalvinorServerSIP.OnQueueAgentConnectFailed += OnQueueAgentConnectFailed;
+		m_objZalvinorServerSIP.OnQueueAgentConnectTimeout += OnQueueAgentConnectTimeout;
+		m_objZalvinorServerSIP.OnQueueAgentConnectSuccess += OnQueueAgentConnectSuccess;
+		m_objZalvinorServerSIP.OnSendNotifyMsgSuccess += OnSendNotifyMsgSuccess;
+		m_objZalvinorServerSIP.OnSendNotifyMsgFailed += OnSendNotifyMsgFailed;
+		m_objZalvinorServerSIP.OnCallParkPlayWaveStarted += OnCallParkPlayWaveStarted;
+		m_objZalvinorServerSIP.OnCallParkPlayWaveEnded += OnCallParkPlayWaveEnded;
+		m_objZalvinorServerSIP.OnCallSessionAccessAudioPCM += OnCallSessionAccessAudioPCM;
+		m_objZalvinorServerSIP.OnCallSessionPushSIP += OnCallSessionPushSIP;
+		m_objZalvinorServerSIP.OnStealthListenerAttached += OnStealthListenerAttached;
+		m_objZalvinorServerSIP.OnSendReqHoldCallSuccess += OnSendReqHoldCallSuccess;
+		m_objZalvinorServerSIP.OnSendReqHoldCallTrying += OnSendReqHoldCallTrying;
+		m_objZalvinorServerSIP.OnSendReqHoldCallTimeout += OnSendReqHoldCallTimeout;
+		m_objZalvinorServerSIP.OnSendReqHoldCallFailed += OnSendReqHoldCallFailed;
+		m_objZalvinorServerSIP.OnSendReqUnHoldCallSuccess += OnSendReqUnHoldCallSuccess;
+		m_objZalvinorServerSIP.OnSendReqUnHoldCallTrying += OnSendReqUnHoldCallTrying;
+		m_objZalvinorServerSIP.OnSendReqUnHoldCallTimeout += OnSendReqUnHoldCallTimeout;
+		m_objZalvinorServerSIP.OnSendReqUnHoldCallFailed += OnSendReqUnHoldCallFailed;
+		m_objZalvinorServerSIP.OnZalvinorErrorLog += OnZalvinorErrorLog;
+		m_objZalvinorServerSIP.OnCallSessionErrorLog += OnCallSessionErrorLog;
+		m_objZalvinorServerSIP.OnAttackDetectedScanSIP += OnAttackDetectedScanSIP;
+		m_objZalvinorServerSIP.OnAttackDetectedFloodSIP += OnAttackDetectedFloodSIP;
+		m_objZalvinorServerSIP.OnAttackDetectedBruteForceSIP += OnAttackDetectedBruteForceSIP;
+	}
 
 	#region constants...
 	#region ROUTE_TYPE
@@ -287,7 +387,7 @@ public class cZalvinorServerCOM
 	public bool UnRegisterLine(string sLineName) { return m_objZalvinorServerSIP.UnRegisterLine(sLineName); }
 
 	/***** CALL VOCI ******/
-	public bool AcceptCallSession(int nSessionId, string sCallerName, string sCallerId, string sDialNo, string sToPeerName, string sRouteUID, int nTimeout)
+	public bool AcceptCallSession(int nSessionId, string sCallerName, string sCallerId, string sDialNo, string sToPeerName, string sRouteUID, int nTimeout = 30)
 	{
 		return m_objZalvinorServerSIP.AcceptCallSession(nSessionId, sCallerName, sCallerId, sDialNo, sToPeerName, sRouteUID, nTimeout);
 	}
