@@ -178,8 +178,8 @@ namespace BelbeRex
             return true;
         }
 
-        public string GetVersionSDK() { Call("GetVersionSDK"); return typeof(ZalvinorServerSIP).Assembly.GetName().Version.ToString(); }
-        public string GetVersionFile() { Call("GetVersionFile"); return typeof(ZalvinorServerSIP).Assembly.GetName().Version.ToString(); }
+        public string GetVersionSDK() { return Call("GetVersionSDK") ? typeof(ZalvinorServerSIP).Assembly.GetName().Version.ToString() : ""; }
+        public string GetVersionFile() { return Call("GetVersionFile") ? typeof(ZalvinorServerSIP).Assembly.GetName().Version.ToString() : ""; }
         public void SetLicenseKey(string sLicenseKey) { Call("SetLicenseKey", sLicenseKey); }
 
         public bool Initialize(string sDomainRealm)

@@ -45,18 +45,19 @@ namespace ServerSIP.Tests
         }
 
         [Fact]
-        public void CallsReachTheEngine()
+        public void CallsReachTheEngineWithTheirArgumentsAndPinnedBuffers()
         {
             Hooks objHooks = new Hooks();
             string sCalls = ServerTest.Calls(() =>
             {
-                Assert.False(objHooks.AddUser("alice", "pw", "3"));
-                Assert.True(objHooks.Initialize("realm"));
-                Assert.True(objHooks.AddUser("alice", "pw", "3"));
+                objHooks.Initialize("realm");
+                objHooks.AddLine("line1", 0, "trunk", "trunk", "trunk", "pw", "realm", "sip.example", 5060, "3");
                 Assert.NotEqual(-1, objHooks.LoadWavePCM(new byte[320], 320));
                 objHooks.UnInitialize();
-            });
-            Assert.Equal("AddUser(alice, pw, 3)\nInitialize(realm)\nAddUser(alice, pw, 3)\n", sCalls.Substring(0, sCalls.IndexOf("LoadWavePCM")).Replace("\r", ""));
+            }).Replace("\r", "");
+            Assert.StartsWith("Initialize(realm)\nAddLine(line1, 0, trunk, trunk, trunk, pw, realm, sip.example, 5060, 3)\nLoadWavePCM(", sCalls);
+            Assert.DoesNotContain("LoadWavePCM(0,", sCalls);
+            Assert.Contains(", 320, 0)\nUnInitialize()", sCalls);
         }
     }
 
