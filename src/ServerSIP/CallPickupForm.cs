@@ -58,8 +58,8 @@ namespace ServerSIP
                 return;
             }
 
-            // On an update the name is already listed, so this keeps it from appearing twice.
-            if (!ComboPickupGroup.Items.Contains(ComboPickupGroup.Text))
+            // On an update the name is already listed, in any case, so this keeps it from appearing twice.
+            if (ComboPickupGroup.FindStringExact(ComboPickupGroup.Text) == -1)
             {
                 ComboPickupGroup.Items.Add(ComboPickupGroup.Text);
             }

@@ -56,8 +56,8 @@ namespace ServerSIP
                 MessageBox.Show("Line could not be added or Please start the server first.", "VelveRo", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // An update of a listed line must not add the name a second time.
-            if (!ComboLine.Items.Contains(ComboLine.Text))
+            // An update of a listed line must not add the name a second time, whatever its case.
+            if (ComboLine.FindStringExact(ComboLine.Text) == -1)
             {
                 ComboLine.Items.Add(ComboLine.Text);
             }
@@ -356,6 +356,13 @@ namespace ServerSIP
 			if(ListBoxEnableCodec.Items.Count ==0)
 			{
 				MessageBox.Show("Please select a codec.", "VelveRo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return false;
+			}
+			// The server port is passed on as a number.
+			int nServerPort;
+			if(!int.TryParse(EditServerPort.Text, out nServerPort))
+			{
+				MessageBox.Show("Please enter a server port number.", "VelveRo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return false;
 			}
 			return true;

@@ -62,21 +62,21 @@ namespace ServerSIP
                 return false;
             }
 
-            // Clears any room with the same name first, so adding an existing name replaces it
-            // instead of duplicating it.
-            RemoveRoom(sRoomName);
+            // Closes any engine room with the same name first, so adding an existing name replaces it
+            // instead of duplicating it. Its registry entry stays until the new one is written.
+            cZalvinorServerSIP.mZalvinorSIP.CloseConferenceRoom(sRoomName);
 
             // ZalvinorSIP 컨퍼런스룸 생성
             if (!cZalvinorServerSIP.mZalvinorSIP.OpenConferenceRoom(sRoomName))
             {
-                // Undoes a partial open so the engine and the registry do not keep a room without
-                // its route.
-                RemoveRoom(sRoomName);
+                // Undoes a partial open so the engine does not keep a room without its route; a
+                // stored room is left in the registry, so a failed reload does not lose it.
+                cZalvinorServerSIP.mZalvinorSIP.CloseConferenceRoom(sRoomName);
                 return false;
             }
             if (!cZalvinorServerSIP.mZalvinorSIP.AddConferenceRoomRouteUID(sRoomName, sRoomNo))
             {
-                RemoveRoom(sRoomName);
+                cZalvinorServerSIP.mZalvinorSIP.CloseConferenceRoom(sRoomName);
                 return false;
             }
             // The registry entry is written only after both engine steps succeed.

@@ -75,13 +75,18 @@ namespace ServerSIP.Tests
         }
 
         [Fact]
-        public void LineIsRefusedWithoutNameOrCodecOrWhileTheServerIsStopped()
+        public void LineIsRefusedWithoutNameCodecOrPortOrWhileTheServerIsStopped()
         {
             Assert.Equal("Please enter Line Name.\n", Click(Lines.BtnAddLine));
 
             Lines.ComboLine.Text = "line1";
             Lines.ListBoxEnableCodec.Items.Clear();
             Assert.Equal("Please select a codec.\n", Click(Lines.BtnAddLine));
+
+            Click(Lines.BtnClearLineDlg);
+            Lines.ComboLine.Text = "line1";
+            Lines.EditServerPort.Text = "";
+            Assert.Equal("Please enter a server port number.\n", Click(Lines.BtnAddLine));
 
             Click(Lines.BtnClearLineDlg);
             Lines.ComboLine.Text = "line1";
