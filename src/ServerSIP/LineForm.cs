@@ -239,19 +239,19 @@ namespace ServerSIP
 			bRejected=RadioRejectCall.Checked;
 			if(RadioConnectToLogin.Checked) 
 			{
-				sToPeerName=ComboConnectToLogin.Text.Trim().ToString();
+				sToPeerName=ComboConnectToLogin.Text.Trim();
 			}
 			else if(RadioConnectToRoom.Checked) 
 			{
-				sRoomName=ComboConnectToRoom.Text.Trim().ToString();
+				sRoomName=ComboConnectToRoom.Text.Trim();
 			}
 			else if(RadioConnectToQueue.Checked) 
 			{
-				sQueueName=ComboConnectToQueue.Text.Trim().ToString();
+				sQueueName=ComboConnectToQueue.Text.Trim();
 			}
 			else if(RadioConnectToRingGroup.Checked) 
 			{
-				sRingGroupName=ComboConnectToRingGroup.Text.Trim().ToString();
+				sRingGroupName=ComboConnectToRingGroup.Text.Trim();
 			}
 		}
 

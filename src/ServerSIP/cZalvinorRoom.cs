@@ -57,7 +57,7 @@ namespace ServerSIP
         {
             // Rejects work before the engine is initialized or when either name is empty, so no
             // half-made room is stored.
-            if (((bool)cZalvinorServerSIP.mZalvinorSIP.IsInitialized() == false) || sRoomName.Length == 0 || sRoomNo.Length == 0)
+            if ((cZalvinorServerSIP.mZalvinorSIP.IsInitialized() == false) || sRoomName.Length == 0 || sRoomNo.Length == 0)
             {
                 return false;
             }
@@ -89,7 +89,7 @@ namespace ServerSIP
         public static void RemoveRoom(string sRoomName)
         {
             // Closes the engine room and then deletes its registry entry.
-            if (((bool)cZalvinorServerSIP.mZalvinorSIP.IsInitialized() == false) || sRoomName.Length == 0)
+            if ((cZalvinorServerSIP.mZalvinorSIP.IsInitialized() == false) || sRoomName.Length == 0)
             {
                 return;
             }
@@ -103,7 +103,7 @@ namespace ServerSIP
         // 컨퍼런스룸 정보로부터 컨퍼런스룸을 로딩하여 관리 기능을 제공
         public static void LoadRoom()
         {
-            if ((bool)cZalvinorServerSIP.mZalvinorSIP.IsInitialized() == false)
+            if (cZalvinorServerSIP.mZalvinorSIP.IsInitialized() == false)
             {
                 return;
             }
