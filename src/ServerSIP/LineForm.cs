@@ -129,8 +129,8 @@ namespace ServerSIP
 			string sQueueName="";
 			string sRingGroupName="";
 			// These values are passed by ref to GetLine and are what it starts from.
-			int nServerPort=5060;
-			int nLineType=0; 
+			int nServerPort=cZalvinorServerCOM.SIP_DEFAULT_PORT;
+			int nLineType=cZalvinorServerCOM.ZALVINOR_LINE_TYPE_UDP; 
 			bool bRegister=false;
 			bool bRejected=false;
 			cStoreLine.GetLine(sLineName, ref nLineType, ref sAuthUser, ref sAuthPwd, 
@@ -165,7 +165,7 @@ namespace ServerSIP
 			ListBoxDisableCodec.Items.Clear();
 			// All five codecs, numbered 0 to 4, start as disabled. Each character of the stored
 			// list then moves one codec to the enabled list, in the order of the string.
-			for(int i=0; i < 5; i++)
+			for(int i=0; i < cZalvinorServerCOM.ZALVINOR_CODEC_TOTAL_COUNT; i++)
 			{
 				ListBoxDisableCodec.Items.Add(cCodec.GetCodecName(i));
 			}
@@ -193,15 +193,15 @@ namespace ServerSIP
 		private void UpdateLineTypeUI(int nLineType)
 		{
 			// 0 is UDP, 1 is TCP and 2 is TLS. Any other value is shown as UDP.
-			if(nLineType==0)
+			if(nLineType==cZalvinorServerCOM.ZALVINOR_LINE_TYPE_UDP)
 			{
 				RadioLineTypeUDP.Checked=true;
 			}
-			else if(nLineType==1)
+			else if(nLineType==cZalvinorServerCOM.ZALVINOR_LINE_TYPE_TCP)
 			{
 				RadioLineTypeTCP.Checked=true;
 			}
-			else if(nLineType==2)
+			else if(nLineType==cZalvinorServerCOM.ZALVINOR_LINE_TYPE_TLS)
 			{
 				RadioLineTypeTLS.Checked=true;
 			}
@@ -215,21 +215,21 @@ namespace ServerSIP
 		{
 			if(RadioLineTypeUDP.Checked==true)
 			{
-				return 0;
+				return cZalvinorServerCOM.ZALVINOR_LINE_TYPE_UDP;
 			}
 			else if(RadioLineTypeTCP.Checked==true)
 			{
-				return 1;
+				return cZalvinorServerCOM.ZALVINOR_LINE_TYPE_TCP;
 			}
 			else if(RadioLineTypeTLS.Checked==true)
 			{
-				return 2;
+				return cZalvinorServerCOM.ZALVINOR_LINE_TYPE_TLS;
 			}
 			else
 			{
 				// UDP is returned when no type is checked, the same as the fallback in
 				// UpdateLineTypeUI.
-				return 0;
+				return cZalvinorServerCOM.ZALVINOR_LINE_TYPE_UDP;
 			}
 		}
 
@@ -316,7 +316,7 @@ namespace ServerSIP
 			EditPassword.Text="";
 			CheckBoxRegLine.Checked=false;
 			EditServerAddr.Text="";
-			EditServerPort.Text=Convert.ToString(5060);
+			EditServerPort.Text=Convert.ToString(cZalvinorServerCOM.SIP_DEFAULT_PORT);
 
 			if(ComboConnectToLogin.Items.Count >0)
 			{
@@ -338,11 +338,11 @@ namespace ServerSIP
 			RadioLineTypeUDP.Checked=true;
 			ListBoxEnableCodec.Items.Clear();
 			ListBoxDisableCodec.Items.Clear();
-			ListBoxEnableCodec.Items.Add("G711u-Law");
-			ListBoxEnableCodec.Items.Add("G711a-Law");
-			ListBoxEnableCodec.Items.Add("iLBC");
-            ListBoxEnableCodec.Items.Add("GSM6.10");
-            ListBoxEnableCodec.Items.Add("G729");
+			ListBoxEnableCodec.Items.Add(cCodec.AUDIO_CODEC_NAME_G711U);
+			ListBoxEnableCodec.Items.Add(cCodec.AUDIO_CODEC_NAME_G711A);
+			ListBoxEnableCodec.Items.Add(cCodec.AUDIO_CODEC_NAME_ILBC);
+            ListBoxEnableCodec.Items.Add(cCodec.AUDIO_CODEC_NAME_GSM610);
+            ListBoxEnableCodec.Items.Add(cCodec.AUDIO_CODEC_NAME_G729);
 		}
 
 		private bool AddLineChecks()

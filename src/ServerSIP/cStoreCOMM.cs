@@ -26,8 +26,8 @@ namespace ServerSIP
             string sKeyName = COMM_ROOT_PATH;
             cStoreRegistry objRegistry = new cStoreRegistry();
             // 5060 is the standard SIP port and is used when no value has been stored yet.
-            int nListenPort = 5060;
-            objRegistry.GetINT(sKeyName, "ListenPortSIP", ref nListenPort, 5060);
+            int nListenPort = cZalvinorServerCOM.SIP_DEFAULT_PORT;
+            objRegistry.GetINT(sKeyName, "ListenPortSIP", ref nListenPort, cZalvinorServerCOM.SIP_DEFAULT_PORT);
             objRegistry.Close();
             return nListenPort;
         }

@@ -70,11 +70,11 @@ namespace ServerSIP
 
             // Missing values fall back to defaults: type 0, empty strings, port 5060 and Register
             // false.
-            objRegistry.GetINT(sKeyName, "LineType", ref nLineType, 0);
+            objRegistry.GetINT(sKeyName, "LineType", ref nLineType, cZalvinorServerCOM.ZALVINOR_LINE_TYPE_UDP);
             objRegistry.GetTEXT(sKeyName, "AuthUser", ref sAuthUser, "");
             objRegistry.GetTEXT(sKeyName, "AuthPwd", ref sAuthPwd, "");
             objRegistry.GetTEXT(sKeyName, "ServerAddr", ref sServerAddr, "");
-            objRegistry.GetINT(sKeyName, "ServerPort", ref nServerPort, 5060);
+            objRegistry.GetINT(sKeyName, "ServerPort", ref nServerPort, cZalvinorServerCOM.SIP_DEFAULT_PORT);
             objRegistry.GetTEXT(sKeyName, "AudioCodecList", ref sAudioCodecList, "");
             objRegistry.GetBOOL(sKeyName, "Register", ref bRegister, false);
 

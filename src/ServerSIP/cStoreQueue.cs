@@ -119,8 +119,8 @@ namespace ServerSIP
             string sKeyName = QUEUE_ROOT_PATH + sQueueName;
             cStoreRegistry objRegistry = new cStoreRegistry();
             // Queues default to mode 2, while ring groups default to mode 0.
-            objRegistry.GetINT(sKeyName, "ProcessMode", ref nProcessMode, 2);
-            objRegistry.GetINT(sKeyName, "ProcessType", ref nProcessType, 0);
+            objRegistry.GetINT(sKeyName, "ProcessMode", ref nProcessMode, cZalvinorServerCOM.ZALVINOR_QUEUE_PROCESS_MODE_ROUND_ROBIN);
+            objRegistry.GetINT(sKeyName, "ProcessType", ref nProcessType, cZalvinorServerCOM.ZALVINOR_QUEUE_PROCESS_TYPE_FREE);
             objRegistry.Close();
         }
         #endregion

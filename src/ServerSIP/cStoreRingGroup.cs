@@ -102,8 +102,8 @@ namespace ServerSIP
             string sKeyName = RING_GROUP_ROOT_PATH + sGroupName;
             cStoreRegistry objRegistry = new cStoreRegistry();
             // Values that are missing read as 0 for both mode and type.
-            objRegistry.GetINT(sKeyName, "ProcessMode", ref nProcessMode, 0);
-            objRegistry.GetINT(sKeyName, "ProcessType", ref nProcessType, 0);
+            objRegistry.GetINT(sKeyName, "ProcessMode", ref nProcessMode, cZalvinorServerCOM.ZALVINOR_RING_GROUP_PROCESS_MODE_RING_ALL);
+            objRegistry.GetINT(sKeyName, "ProcessType", ref nProcessType, cZalvinorServerCOM.ZALVINOR_RING_GROUP_PROCESS_TYPE_FREE);
             objRegistry.Close();
 
             return true;

@@ -41,7 +41,7 @@ namespace ServerSIP
             objStore.GetTEXT(sKeyName, "Password", ref sPassword,"");
             objStore.GetTEXT(sKeyName, "AudioCodecList", ref sAudioCodecList,"");
             objStore.GetBOOL(sKeyName, "Blocked", ref bBlocked,false);
-            objStore.GetINT(sKeyName, "VoiceTypeId", ref nVoiceTypeId,0);
+            objStore.GetINT(sKeyName, "VoiceTypeId", ref nVoiceTypeId,cZalvinorServerCOM.ZALVINOR_AUDIO_TYPE_NORMAL);
             objStore.Close();
 			GetUserRoute(sUserName, ref sUserPrefix, ref sDialPrefix, ref sToPeerName);
         }

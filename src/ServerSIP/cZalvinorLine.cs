@@ -60,7 +60,7 @@ namespace ServerSIP
 
             foreach (string sLineName in objList)
             {
-                int nLineType = 0, nServerPort = 5060;
+                int nLineType = cZalvinorServerCOM.ZALVINOR_LINE_TYPE_UDP, nServerPort = cZalvinorServerCOM.SIP_DEFAULT_PORT;
                 string sAuthUser = "", sAuthPwd = "", sServerAddr = "", sAudioCodecList = "";
                 string sToPeerName = "", sRoomName = "", sQueueName = "", sRingGroupName = "";
                 bool bRegister = false, bRejected = false;
@@ -74,7 +74,7 @@ namespace ServerSIP
         // A call from a line follows the incoming call settings stored for that line.
         public static void OnIncomingCall(int nSessionId, string sCallerName, string sCallerId, string sDialNo, string sLineName, cZalvinorRoom objZalvinorRoom)
         {
-            int nLineType = 0, nServerPort = 5060;
+            int nLineType = cZalvinorServerCOM.ZALVINOR_LINE_TYPE_UDP, nServerPort = cZalvinorServerCOM.SIP_DEFAULT_PORT;
             string sAuthUser = "", sAuthPwd = "", sServerAddr = "", sAudioCodecList = "";
             string sToPeerName = "", sRoomName = "", sQueueName = "", sRingGroupName = "";
             bool bRegister = false, bRejected = false;

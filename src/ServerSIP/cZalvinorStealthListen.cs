@@ -31,7 +31,7 @@ namespace ServerSIP
         public static void OnIncomingCall(int nSessionId, string sCallerName, string sCallerId, string sDialNo, int nFromPeerType, string sFromPeerName, string sRouteUID)
         {
             // 전화가 등록 사용자의 송출이 아니면 거절
-            if (nFromPeerType != 0 || !cZalvinorUser.IsUserTypeAdmin(sFromPeerName))
+            if (nFromPeerType != cZalvinorServerCOM.ZALVINOR_PEER_TYPE_USER || !cZalvinorUser.IsUserTypeAdmin(sFromPeerName))
             {
                 // Only calls from a registered peer (type 0) whose user is an admin may listen in;
                 // all others get 403.
@@ -42,10 +42,10 @@ namespace ServerSIP
             cZalvinorServerSIP.mZalvinorSIP.AcceptCallSession(nSessionId, sCallerName, sCallerId, sDialNo, "", sRouteUID);
 
             // Changes the voice type on all channels (-1) of the listener session to mode 2.
-            cZalvinorServerSIP.mZalvinorSIP.AdjustCallSessionVoiceType(nSessionId, -1, 2);
+            cZalvinorServerSIP.mZalvinorSIP.AdjustCallSessionVoiceType(nSessionId, -1, cZalvinorServerCOM.ZALVINOR_AUDIO_TYPE_ADMIN);
 
             // Outgoing call이 연결된 이후에 음원을 스트리밍
-            StartMusic(nSessionId, 0);
+            StartMusic(nSessionId, cZalvinorServerCOM.ZALVINOR_CALL_CHANNEL_ZERO);
         }
         // 감청이 붙었음
         public static void OnStealthListenerAttached(int nAttachType, int nStealthSessionId, int nAttachSessionId, int nAttachChannelId)
@@ -55,7 +55,7 @@ namespace ServerSIP
             if (nAttachType == 0)
             {
                 // 음원을 스트리밍
-                StartMusic(nStealthSessionId, 0);
+                StartMusic(nStealthSessionId, cZalvinorServerCOM.ZALVINOR_CALL_CHANNEL_ZERO);
                 return;
             }
             if (nAttachType == 1)

@@ -227,7 +227,7 @@ namespace ServerSIP
                 return false;
             }
             // Voice type 2 marks an admin; an unknown user is never admin.
-            return (objUser.m_nVoiceTypeId == 2);
+            return (objUser.m_nVoiceTypeId == cZalvinorServerCOM.ZALVINOR_AUDIO_TYPE_ADMIN);
         }
         public static int GetVoiceTypeId(string sUserName)
         {
@@ -235,7 +235,7 @@ namespace ServerSIP
             if (objUser == null)
             {
                 // An unknown user reads as voice type 0.
-                return 0;
+                return cZalvinorServerCOM.ZALVINOR_AUDIO_TYPE_NORMAL;
             }
             return objUser.m_nVoiceTypeId;
         }

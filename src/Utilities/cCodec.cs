@@ -57,19 +57,19 @@ namespace Utilities
             
             switch (nCodecNo)
             {
-                case 3:
+                case cZalvinorServerCOM.ZALVINOR_CODEC_G711U:
                     sResult = AUDIO_CODEC_NAME_G711U;
                     break;
-                case 2:
+                case cZalvinorServerCOM.ZALVINOR_CODEC_G711A:
                     sResult = AUDIO_CODEC_NAME_G711A;
                     break;
-                case 1:
+                case cZalvinorServerCOM.ZALVINOR_CODEC_ILBC:
                     sResult = AUDIO_CODEC_NAME_ILBC;
                     break;
-                case 0:
+                case cZalvinorServerCOM.ZALVINOR_CODEC_GSM610:
                     sResult = AUDIO_CODEC_NAME_GSM610;
                     break;
-                case 4:
+                case cZalvinorServerCOM.ZALVINOR_CODEC_G729:
                     sResult = AUDIO_CODEC_NAME_G729;
                     break;
                 // Numbers outside 0..4 return an empty string rather than throwing.
