@@ -49,10 +49,10 @@ namespace ServerSIP
             }
 
             // Members are sent in list order, and an empty list is still sent.
-            ArrayList obj = new ArrayList();
-            GetMemberNameAll(ref obj);
+            ArrayList objMemberList = new ArrayList();
+            GetMemberNameAll(ref objMemberList);
 
-            if (!cZalvinorPickUpGroup.AddCallPickUpGroup(ComboPickupGroup.Text, obj))
+            if (!cZalvinorPickUpGroup.AddCallPickUpGroup(ComboPickupGroup.Text, objMemberList))
             {
                 MessageBox.Show("Pickup Group couldn't be added.", "VelveRo", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -144,9 +144,9 @@ namespace ServerSIP
         /// </summary>
         private void GetMemberNameAll(ref ArrayList objList)
         {
-            foreach (string elem in ListBoxMember.Items)
+            foreach (string sUserName in ListBoxMember.Items)
             {
-                objList.Add(elem);
+                objList.Add(sUserName);
             }
         }
 
@@ -154,18 +154,18 @@ namespace ServerSIP
         {
             ComboMemberName.Items.Clear();
 
-            ArrayList objArray = new ArrayList();
+            ArrayList objUserList = new ArrayList();
 
-            cStoreUser.GetUserAll(ref objArray);
+            cStoreUser.GetUserAll(ref objUserList);
 
-            if (objArray.Count <= 0)
+            if (objUserList.Count <= 0)
             {
                 return;
             }
 
-            for (int i = 0; i < objArray.Count; ++i)
+            for (int i = 0; i < objUserList.Count; ++i)
             {
-                ComboMemberName.Items.Add(objArray[i]);
+                ComboMemberName.Items.Add(objUserList[i]);
             }
 
             // Clear leaves SelectedIndex at -1, so the first login is selected after each reload.
@@ -179,18 +179,18 @@ namespace ServerSIP
         {
             ComboPickupGroup.Items.Clear();
 
-            ArrayList obj = new ArrayList();
+            ArrayList objGroupList = new ArrayList();
 
-            cStoreCallPickUp.GetGroupNameAll(ref obj);
+            cStoreCallPickUp.GetGroupNameAll(ref objGroupList);
 
-            if (obj.Count <= 0)
+            if (objGroupList.Count <= 0)
             {
                 return;
             }
 
-            foreach (string s in obj)
+            foreach (string sGroupName in objGroupList)
             {
-                ComboPickupGroup.Items.Add(s);
+                ComboPickupGroup.Items.Add(sGroupName);
             }
 
             if (ComboPickupGroup.Items.Count > 0)
@@ -221,22 +221,22 @@ namespace ServerSIP
         /// </summary>
         private void ShowPickupGroupDetails()
         {
-            string strKey = ComboPickupGroup.Text;
-            if (strKey.Length == 0)
+            string sGroupName = ComboPickupGroup.Text;
+            if (sGroupName.Length == 0)
             {
                 return;
             }
 
-            ArrayList obj = new ArrayList();
-            if (!cStoreCallPickUp.GetGroup(strKey, ref obj))
+            ArrayList objMemberList = new ArrayList();
+            if (!cStoreCallPickUp.GetGroup(sGroupName, ref objMemberList))
             {
                 return;
             }
 
             ListBoxMember.Items.Clear();
-            foreach (string s in obj)
+            foreach (string sUserName in objMemberList)
             {
-                ListBoxMember.Items.Add(s);
+                ListBoxMember.Items.Add(sUserName);
             }
         }
 
